@@ -77,8 +77,7 @@ namespace GamingMouse
 			System.Drawing.Bitmap bmp = base.GetImage1(skinID);
 			string skinNamespace = "GamingMouse." + Controller.defaultSkinID;
 
-			System.IO.Stream imageStream = null;
-			imageStream = Saitek.Helpers.GeneralHelpers.OpenAssemblyStream(skinNamespace + ".gaming-mouse.png", System.Reflection.Assembly.GetExecutingAssembly());
+			System.IO.Stream imageStream = Saitek.Helpers.GeneralHelpers.OpenAssemblyStream(skinNamespace + ".gaming-mouse.png", System.Reflection.Assembly.GetExecutingAssembly());
 			if (imageStream != null)
 			{
 				bmp = new System.Drawing.Bitmap(imageStream);
