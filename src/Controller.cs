@@ -28,20 +28,20 @@ namespace GamingMouse
 			string skinNamespace;
 			if ((skinID == string.Empty) || (skinID == null))
 			{
-				skinNamespace = "GamingMouse." + Controller.defaultSkinID;
+				skinNamespace = Namespace + "." + Controller.defaultSkinID;
 			}
 			else
 			{
 				// Dashes become underscores and a leading underscore is added so the skin ID can
 				// form a resource namespace, e.g. "ab-cd" gives "GamingMouse._ab_cd".
-				skinNamespace = "GamingMouse." + "_" + skinID.Replace('-', '_');
+				skinNamespace = Namespace + "." + "_" + skinID.Replace('-', '_');
 			}
 
 			ViewInterface viewInterface = new ViewInterface(System.Reflection.Assembly.GetExecutingAssembly(), skinNamespace);
 			// If the chosen skin has no resources, the default skin is used instead.
 			if (viewInterface.IsValidResource == false)
 			{
-				skinNamespace = "GamingMouse." + Controller.defaultSkinID;
+				skinNamespace = Namespace + "." + Controller.defaultSkinID;
 			}
 
 
@@ -75,7 +75,7 @@ namespace GamingMouse
 			// The base image is returned when the picture stream cannot be opened. The skinID is
 			// ignored here and the default skin's picture is always used.
 			System.Drawing.Bitmap bmp = base.GetImage1(skinID);
-			string skinNamespace = "GamingMouse." + Controller.defaultSkinID;
+			string skinNamespace = Namespace + "." + Controller.defaultSkinID;
 
 			System.IO.Stream imageStream = Saitek.Helpers.GeneralHelpers.OpenAssemblyStream(skinNamespace + ".gaming-mouse.png", System.Reflection.Assembly.GetExecutingAssembly());
 			if (imageStream != null)
